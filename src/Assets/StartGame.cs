@@ -1,0 +1,16 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class StartGame : MonoBehaviour
+{
+	public StartGame()
+	{
+	}
+    
+	public void Awake ()
+	{
+		TetrisGod script = GetComponent<TetrisGod>();
+		script.CreateBlock();  // Create the first falling block
+	}
+}
