@@ -5,12 +5,7 @@ using System;
 [Serializable]
 public class MoveBlocks : MonoBehaviour
 {
-	public bool moveable;
-
-	public MoveBlocks()
-	{
-		moveable = true;
-	}
+	public bool moveable = true;
 
 	public void Update()
 	{

@@ -4,10 +4,6 @@ using System;
 [Serializable]
 public class StartGame : MonoBehaviour
 {
-	public StartGame()
-	{
-	}
-    
 	public void Awake ()
 	{
 		TetrisGod script = GetComponent<TetrisGod>();
