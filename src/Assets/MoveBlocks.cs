@@ -18,9 +18,9 @@ public class MoveBlocks : MonoBehaviour
 			if (Input.GetButtonDown("Horizontal"))
 			{
 				float horizontal = Input.GetAxisRaw ("Horizontal");
-				Vector3 localMove = new Vector3(5*horizontal, 0, 0);
+				Vector3 worldMove = new Vector3(5*horizontal, 0, 0);
 			   	Quaternion inverse = Quaternion.Inverse(transform.rotation);  // transform the rotation of the world frame into the frame of the object
-			    transform.Translate(inverse*localMove);  // rotate the world direction into the object's frame of reference, then travel along that joint
+			    transform.Translate(inverse*worldMove);  // rotate the world direction into the object's frame of reference, then travel along that joint
 			}
 			else if (Input.GetButtonDown("Vertical"))
 			{ 
@@ -29,8 +29,8 @@ public class MoveBlocks : MonoBehaviour
 			}
 			else if (Input.GetButtonDown("Jump"))
 			{
-			    Quaternion inverse2 = Quaternion.Inverse(transform.rotation);  // transform the rotation of the world frame into the frame of the object
-			    rigidbody.AddForce(inverse2*(transform.up*-20000)); // add's a force to make the block fall quickly, where the direction is in the object's frame of reference
+			    Quaternion inverse = Quaternion.Inverse(transform.rotation);  // transform the rotation of the world frame into the frame of the object
+			    rigidbody.AddForce(inverse*(transform.up*-20000)); // add's a force to make the block fall quickly, where the direction is in the object's frame of reference
 			}
 		}
 	}
