@@ -9,6 +9,7 @@ public static class Maths
 	extension(ref Vector3 vector)
 	{
 		public float z { get => vector.Z; set => vector.Z = value; }
+		public static Vector3 up => Vector3.UnitY;
 	}
 
 	extension(Quaternion)

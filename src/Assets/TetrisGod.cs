@@ -21,7 +21,7 @@ public class TetrisGod : MonoBehaviour
         UnityEngine.Random.seed = (int)(Time.timeSinceLevelLoad * 1000);
         float shape = UnityEngine.Random.value;
         if ( shape < 0.5f) 
-            rotation = Quaternion.AngleAxis(180, new Vector3(0, 1, 0));   // rotate the object to get all standard tetris blocks
+            rotation = Quaternion.AngleAxis(180, Vector3.up);   // rotate the object to get all standard tetris blocks
         
         
         // shape determines the block shape returned 
